@@ -245,7 +245,7 @@ namespace AberturaComandaV2
                     return;
                 }
 
-                if (busca.INATIVO == 0)
+                if (busca.INATIVO == 1)
                 {
                     MessageBox.Show("Comanda já aberta");
                     BloqueiaCampos();

@@ -12,7 +12,7 @@ namespace AberturaComandaV2.DB
 		public static bool ClienteEmAberto(int cliente)
 		{
 			var sql = "SELECT COUNT(*) FROM TSCOM01 WHERE CLIENT = @CLIENT AND INATIVO = 1";
-			return (int)Service.GetCompany().GetDbConnection().QueryScalar(sql, new { CLIENT = cliente }) > 0;
+			return Convert.ToInt32(Service.GetCompany().GetDbConnection().QueryScalar(sql, new { CLIENT = cliente })) > 0;
 		}
 		public static TSCOM01 BuscaComanda(int numCom)
         {

@@ -1,6 +1,7 @@
 using Config;
 using MySql.Data.MySqlClient;
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace AberturaComandaV2.DB
@@ -62,6 +63,41 @@ namespace AberturaComandaV2.DB
         public MySqlCommand CreateCommand()
         {
             return conn.CreateCommand();
+        }
+
+        /// <summary>
+        /// Each public property of param is sent as the parameter @NAME; null is sent as DBNull.
+        /// </summary>
+        private MySqlCommand CreateCommand(string sql, object param)
+        {
+            IsConnect();
+            MySqlCommand command = CreateCommand();
+            command.CommandText = sql;
+            foreach (var prop in param.GetType().GetProperties())
+            {
+                command.Parameters.AddWithValue("@" + prop.Name, prop.GetValue(param) ?? DBNull.Value);
+            }
+            return command;
+        }
+
+        public DataTable Query(string sql, object param)
+        {
+            DataTable table = new DataTable();
+            new MySqlDataAdapter(CreateCommand(sql, param)).Fill(table);
+            return table;
+        }
+
+        /// <summary>
+        /// Null when no row comes back; otherwise the first column as the server sends it.
+        /// </summary>
+        public object QueryScalar(string sql, object param)
+        {
+            return CreateCommand(sql, param).ExecuteScalar();
+        }
+
+        public void Execute(string sql, object param)
+        {
+            CreateCommand(sql, param).ExecuteNonQuery();
         }
 
     }

@@ -6,7 +6,7 @@ namespace AberturaComandaV2.DB
     /// Row of TSCOM01 filled by name through Into; the non-nullable DateTime fields read DBNull as
     /// DateTime.MinValue.
     /// </summary>
-    public class TSCOM01
+    public partial class TSCOM01
     {
 		public bool fromLancheri { get; set; }
 		/// <summary>

@@ -6,7 +6,7 @@ namespace AberturaComandaV2.DB
     /// Row of TSLC003 filled by name through Into; nullable members keep null for DBNull, the
     /// others fall back to 0 or a null string.
     /// </summary>
-    public class TSLC003
+    public partial class TSLC003
     {
 		public int CODPRO { get; set; }
 		public string DESCPRO { get; set; }
