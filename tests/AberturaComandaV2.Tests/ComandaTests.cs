@@ -1,6 +1,7 @@
 using AberturaComandaV2.DB;
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -14,20 +15,22 @@ namespace AberturaComandaV2.Tests
         {
             Program.config = null;
             bool[] liberados = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            using (var timer = new Timer { Interval = 100 })
             {
-                var form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
-                if (form == null)
-                    return;
-                timer.Stop();
-                liberados = new[] { "txt_comanda", "txt_prod", "txt_cpf", "txt_nome", "txt_nascimento", "txt_sexo", "txt_celular", "db_cidade" }
-                    .Select(nome => ((Control)Campo(form, nome)).Enabled).ToArray();
-                form.Close();
-            };
-            timer.Start();
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+                    if (form == null)
+                        return;
+                    timer.Stop();
+                    liberados = new[] { "txt_comanda", "txt_prod", "txt_cpf", "txt_nome", "txt_nascimento", "txt_sexo", "txt_celular", "db_cidade" }
+                        .Select(nome => ((Control)Campo(form, nome)).Enabled).ToArray();
+                    form.Close();
+                };
+                timer.Start();
 
-            typeof(Program).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+                typeof(Program).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+            }
 
             Assert.NotNull(Program.config);
             Assert.Equal(new[] { true, false, false, false, false, false, false, false }, liberados);
@@ -83,8 +86,8 @@ namespace AberturaComandaV2.Tests
             Assert.Equal(new object[] { 1, cliente.CLICOD, "00000009104" }, new object[] { aberta.INATIVO, aberta.CLIENT, aberta.NUMCAR });
             var lancados = Service.GetCompany().GetDbConnection()
                 .Query("SELECT CODPRO, PRECO, CODFORN, MESA FROM TSLMVI WHERE CODCOM = 9104 ORDER BY CODPRO", new { }).Rows.Cast<DataRow>()
-                .Select(r => $"{r["CODPRO"]} {r["PRECO"]:0.00} {r["CODFORN"]} {r["MESA"]}");
-            Assert.Equal(new[] { "9104 25.50 77 5", "9105 10.00 0 5" }, lancados.Select(l => l.Replace(',', '.')));
+                .Select(r => string.Format(CultureInfo.InvariantCulture, "{0} {1:0.00} {2} {3}", r["CODPRO"], r["PRECO"], r["CODFORN"], r["MESA"]));
+            Assert.Equal(new[] { "9104 25.50 77 5", "9105 10.00 0 5" }, lancados);
         }
 
         [Fact]
