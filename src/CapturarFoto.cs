@@ -66,8 +66,11 @@ namespace AberturaComandaV2
                 // An empty read keeps the last shown frame instead of clearing the box.
                 if (!frame.Empty())
                 {
+                    // The frame shown before is released once the box holds the new one.
+                    Bitmap anterior = image;
                     image = BitmapConverter.ToBitmap(frame);
                     webcam.Image = image;
+                    anterior?.Dispose();
 
                 }
             }

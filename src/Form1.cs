@@ -236,7 +236,8 @@ namespace AberturaComandaV2
                     return;
                 }
 
-                var busca = CMD_TSCOM.BuscaComanda(int.Parse(txt_comanda.Text));
+                // A number no tab can have (too long, or pasted non-digits) is not found.
+                var busca = int.TryParse(txt_comanda.Text, out int numero) ? CMD_TSCOM.BuscaComanda(numero) : null;
                 if (busca == null)
                 {
                     MessageBox.Show("Comanda não encontrada");
@@ -550,8 +551,10 @@ namespace AberturaComandaV2
 
         private void button1_Click(object sender, EventArgs e)
         {
-            CapturarFoto f = new CapturarFoto(1);
-            f.ShowDialog();
+            using (CapturarFoto f = new CapturarFoto(1))
+            {
+                f.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -571,8 +574,10 @@ namespace AberturaComandaV2
             // reloads after it closes.
             if (Program.config.foto == "S")
             {
-                CapturarFoto f = new CapturarFoto(cliente.CLICOD);
-                f.ShowDialog();
+                using (CapturarFoto f = new CapturarFoto(cliente.CLICOD))
+                {
+                    f.ShowDialog();
+                }
                 CarregarFoto();
             }
         }

@@ -35,7 +35,7 @@ namespace AberturaComandaV2.DB
                         {
                             CLICOD = reader.GetInt32("CLICOD"),
                             CLINOM = reader.GetString("CLINOM"),
-                            DTNASC = reader.GetMySqlDateTime("DTNASC").ToString()!="0000-00-00" ? reader.GetDateTime("DTNASC") : (DateTime?)null,
+                            DTNASC = reader.GetMySqlDateTime("DTNASC").IsValidDateTime ? reader.GetDateTime("DTNASC") : (DateTime?)null,
                             CLISEXO = reader.GetString("CLISEXO"),
                             CLICPF = reader.GetString("CLICPF"), 
                             BLOQUEIO = reader.GetString("BLOQUEIO"),

@@ -37,7 +37,8 @@ namespace AberturaComandaV2.DB
             try
             {
                 // Program.config must be loaded before the first database call or this line fails.
-                string connectionString = string.Format("Server={0};Port={1};Database={2};Uid={3};Pwd={4};", Program.config.dbHost, Program.config.dbPort, Program.config.dbDatabase, Program.config.dbUser, Program.config.dbPwd);
+                // A zero date (0000-00-00) is read as DateTime.MinValue instead of failing the read.
+                string connectionString = string.Format("Server={0};Port={1};Database={2};Uid={3};Pwd={4};Convert Zero Datetime=True;", Program.config.dbHost, Program.config.dbPort, Program.config.dbDatabase, Program.config.dbUser, Program.config.dbPwd);
                 if (conn == null)
                 {
                     conn = new MySqlConnection(connectionString);

@@ -30,6 +30,8 @@ namespace AberturaComandaV2.Tests
 
             var lido = CMD_TSLC.BuscaCliente("00000009301");
             Assert.Equal(new object[] { cliente.CLICOD, "ALTERADO", new DateTime(1985, 5, 6) }, new object[] { lido.CLICOD, lido.CLINOM, lido.DTNASC });
+            Sql("UPDATE TSLC001 SET DTNASC = '0000-00-00' WHERE CLICPF = '00000009301'");
+            Assert.Equal(cliente.CLICOD, CMD_TSLC.BuscaCliente("00000009301").CLICOD);
             Sql("DELETE FROM TSLC001 WHERE CLICPF = '00000009301'");
             Assert.Null(CMD_TSLC.BuscaCliente("00000009301"));
         }

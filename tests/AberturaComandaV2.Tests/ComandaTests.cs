@@ -52,6 +52,7 @@ namespace AberturaComandaV2.Tests
                 };
 
                 Assert.Equal(new[] { "Comanda não encontrada" }, sair("9103"));
+                Assert.Equal(new[] { "Comanda não encontrada" }, sair("99999999999"));
                 Assert.False(prod.Enabled);
                 Assert.Empty(sair("9101"));
                 Assert.True(prod.Enabled);

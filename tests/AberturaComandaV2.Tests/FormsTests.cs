@@ -59,6 +59,9 @@ namespace AberturaComandaV2.Tests
                 {
                     form.Show();
                     Chamar(form, "T1_Tick", form, EventArgs.Empty);
+                    var anterior = (Bitmap)Campo(form, "image");
+                    Chamar(form, "T1_Tick", form, EventArgs.Empty);
+                    Assert.Throws<ArgumentException>(() => anterior.Width);
                     Chamar(form, "btn_tirarFoto_Click", form, EventArgs.Empty);
                     Chamar(form, "btn_salvarFoto_Click", form, EventArgs.Empty);
                 });
